@@ -3,6 +3,7 @@ namespace ProcesosWsTaltavel
     using MySql.Data.MySqlClient;
     using System;
     using System.Collections.Generic;
+    using System.Configuration;
     using System.Data;
     using System.Web.Script.Serialization;
 
@@ -92,9 +93,10 @@ namespace ProcesosWsTaltavel
 
         public static MySqlConnection conectar()
         {
-            // Allow user variables lets the procedure text use @variables. Convert zero datetime
-            // maps zero dates to DateTime.MinValue instead of throwing.
-            string conexionMysql = "server=10.0.1.5;database=nyx;user=nyxusr;password=YOUR_DB_PASSWORD;allow user variables=true;convert zero datetime=True";
+            // The connection string "nyx" of the calling program's .config. Allow user variables
+            // lets the procedure text use @variables. Convert zero datetime maps zero dates to
+            // DateTime.MinValue instead of throwing.
+            string conexionMysql = ConfigurationManager.ConnectionStrings["nyx"].ConnectionString;
             string myConnectionString = conexionMysql;
 
             MySqlConnection connection = new MySqlConnection(myConnectionString);
