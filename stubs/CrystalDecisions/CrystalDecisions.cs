@@ -56,7 +56,8 @@ namespace CrystalDecisions.CrystalReports.Engine
     /// </summary>
     public class ReportClass : ReportDocument
     {
-        private XElement layout;
+        private ReportDefinition reportDefinition;
+        private DataDefinition dataDefinition;
 
         public virtual string ResourceName { get; set; }
         public virtual bool NewGenerator { get; set; }
@@ -64,20 +65,23 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         public ReportDefinition ReportDefinition
         {
-            get { return new ReportDefinition(Layout().Elements("Section").Select(e => new Section((string)e.Attribute("Name"))).ToList()); }
+            get { Load(); return reportDefinition; }
         }
 
         public DataDefinition DataDefinition
         {
-            get { return new DataDefinition(Layout().Elements("ParameterField").Select(e => new ParameterFieldDefinition((string)e.Attribute("Name"))).ToList()); }
+            get { Load(); return dataDefinition; }
         }
 
-        private XElement Layout()
+        private void Load()
         {
-            if (layout == null)
-                using (var stream = GetType().Assembly.GetManifestResourceStream(FullResourceName))
-                    layout = XDocument.Load(stream).Root;
-            return layout;
+            if (reportDefinition != null)
+                return;
+            XElement layout;
+            using (var stream = GetType().Assembly.GetManifestResourceStream(FullResourceName))
+                layout = XDocument.Load(stream).Root;
+            reportDefinition = new ReportDefinition(layout.Elements("Section").Select(e => new Section((string)e.Attribute("Name"))).ToList());
+            dataDefinition = new DataDefinition(layout.Elements("ParameterField").Select(e => new ParameterFieldDefinition((string)e.Attribute("Name"))).ToList());
         }
     }
 
