@@ -11,7 +11,7 @@ namespace ProcesosWsTaltavel
     {
         /// <summary>
         /// Runs one stored procedure and converts each of its eight result sets to JSON text. On
-        /// any exception it returns the model with whichever fields were already filled.
+        /// any exception it closes the connection and rethrows.
         /// </summary>
         public static Modelowsactualizacion traetodoslastablas()
         {
@@ -19,8 +19,7 @@ namespace ProcesosWsTaltavel
             MySqlCommand command;
             Modelowsactualizacion model = new Modelowsactualizacion();
             DataSet dataset = new DataSet();
-            // conectar returns the connection even when Open failed. In that case ExecuteReader
-            // throws and control goes to the catch.
+            // conectar throws when Open fails.
             connection = conectar();
 
             try
@@ -30,10 +29,7 @@ namespace ProcesosWsTaltavel
                 command.CommandType = CommandType.StoredProcedure;
 
                 MySql.Data.MySqlClient.MySqlDataReader readers = command.ExecuteReader();
-                // With no rows in the first result set, nothing is loaded. Tables[0] below then
-                // throws, and an empty model is returned.
-                if (readers.HasRows)
-                    dataset.Load(readers, LoadOption.OverwriteChanges,
+                dataset.Load(readers, LoadOption.OverwriteChanges,
                                         "Marcas", "Lineas", "Extensiones", "Articulos", "Caracteristicas", "Existencias", "sucursales", "Regiones");
 
                 // Result sets map by position to the names passed to Load, so the procedure's
@@ -64,7 +60,7 @@ namespace ProcesosWsTaltavel
             catch (Exception)
             {
                 connection.Close();
-                return model;
+                throw;
             }
         }
 
@@ -107,9 +103,7 @@ namespace ProcesosWsTaltavel
             }
             catch (Exception)
             {
-                // The connection is returned unopened when Open fails. The caller sees the failure
-                // only on first use.
-                return connection;
+                throw;
             }
         }
     }

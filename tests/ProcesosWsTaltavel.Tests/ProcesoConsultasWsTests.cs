@@ -60,13 +60,29 @@ namespace ProcesosWsTaltavel.Tests
         }
 
         [Fact]
-        public void Without_marcas_the_model_stays_empty()
+        public void Without_marcas_the_other_tables_still_export()
         {
             Inserta("Lineas", 1, "Hogar");
 
             Modelowsactualizacion model = ProcesoConsultasWs.traetodoslastablas();
 
-            Assert.All(typeof(Modelowsactualizacion).GetProperties(), property => Assert.Null(property.GetValue(model)));
+            Assert.Equal("[]", model.dataMarcas);
+            Assert.Equal("[{\"id\":\"1\",\"nombre\":\"Hogar\"}]", model.dataLineas);
+        }
+
+        [Fact]
+        public void A_database_error_reaches_the_caller()
+        {
+            Inserta("Marcas", 1, "Acme");
+            Ejecuta("RENAME TABLE Regiones TO RegionesAparte");
+            try
+            {
+                Assert.Throws<MySqlException>(() => ProcesoConsultasWs.traetodoslastablas());
+            }
+            finally
+            {
+                Ejecuta("RENAME TABLE RegionesAparte TO Regiones");
+            }
         }
 
         [Fact]
