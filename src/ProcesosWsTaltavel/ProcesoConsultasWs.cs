@@ -15,44 +15,33 @@ namespace ProcesosWsTaltavel
         /// </summary>
         public static Modelowsactualizacion traetodoslastablas()
         {
-            MySqlConnection connection;
-            MySqlCommand command;
             Modelowsactualizacion model = new Modelowsactualizacion();
             DataSet dataset = new DataSet();
             // conectar throws when Open fails.
-            connection = conectar();
+            MySqlConnection connection = conectar();
 
             try
             {
                 //get data from database procedure name
-                command = new MySqlCommand("Reportes_ExportacionWeb2", connection);
+                MySqlCommand command = new MySqlCommand("Reportes_ExportacionWeb2", connection);
                 command.CommandType = CommandType.StoredProcedure;
 
-                MySql.Data.MySqlClient.MySqlDataReader readers = command.ExecuteReader();
-                dataset.Load(readers, LoadOption.OverwriteChanges,
+                MySqlDataReader reader = command.ExecuteReader();
+                dataset.Load(reader, LoadOption.OverwriteChanges,
                                         "Marcas", "Lineas", "Extensiones", "Articulos", "Caracteristicas", "Existencias", "sucursales", "Regiones");
 
                 // Result sets map by position to the names passed to Load, so the procedure's
                 // SELECT order must match Marcas through Regiones.
-                System.Data.DataTable dt = dataset.Tables[0];
-                System.Data.DataTable dt2 = dataset.Tables[1];
-                System.Data.DataTable dt3 = dataset.Tables[2];
-                System.Data.DataTable dt4 = dataset.Tables[3];
-                System.Data.DataTable dt5 = dataset.Tables[4];
-                System.Data.DataTable dt6 = dataset.Tables[5];
-                System.Data.DataTable dt7 = dataset.Tables[6];
-                System.Data.DataTable dt8 = dataset.Tables[7];
+                model.dataMarcas = dataTableToJSON(dataset.Tables[0]);
+                model.dataLineas = dataTableToJSON(dataset.Tables[1]);
+                model.dataExtensiones = dataTableToJSON(dataset.Tables[2]);
+                model.dataArticulos = dataTableToJSON(dataset.Tables[3]);
+                model.dataCaracteristicas = dataTableToJSON(dataset.Tables[4]);
+                model.dataExistencias = dataTableToJSON(dataset.Tables[5]);
+                model.datasucursales = dataTableToJSON(dataset.Tables[6]);
+                model.dataregiones = dataTableToJSON(dataset.Tables[7]);
 
-                model.dataMarcas = dataTableToJSON(dt);
-                model.dataLineas = dataTableToJSON(dt2);
-                model.dataExtensiones = dataTableToJSON(dt3);
-                model.dataArticulos = dataTableToJSON(dt4);
-                model.dataCaracteristicas = dataTableToJSON(dt5);
-                model.dataExistencias = dataTableToJSON(dt6);
-                model.datasucursales = dataTableToJSON(dt7);
-                model.dataregiones = dataTableToJSON(dt8);
-
-                readers.Close();
+                reader.Close();
                 connection.Close();
 
                 return model;
@@ -93,18 +82,10 @@ namespace ProcesosWsTaltavel
             // lets the procedure text use @variables. Convert zero datetime maps zero dates to
             // DateTime.MinValue instead of throwing.
             string conexionMysql = ConfigurationManager.ConnectionStrings["nyx"].ConnectionString;
-            string myConnectionString = conexionMysql;
 
-            MySqlConnection connection = new MySqlConnection(myConnectionString);
-            try
-            {
-                connection.Open();
-                return connection;
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            MySqlConnection connection = new MySqlConnection(conexionMysql);
+            connection.Open();
+            return connection;
         }
     }
 }
