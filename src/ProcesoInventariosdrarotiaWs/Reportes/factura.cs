@@ -279,8 +279,7 @@ namespace ProcesoInventariosdrarotiaWs.Reportes {
         /// Returning null means no custom cache key, so the engine uses its default key.
         /// </summary>
         public virtual string GetCustomizedCacheKey(RequestContext request) {
-            string key = null;
-            return key;
+            return null;
         }
     }
 }

@@ -275,8 +275,7 @@ namespace ProcesoInventariosdrarotiaWs.Reportes {
         /// Null means the engine's default cache key is used.
         /// </summary>
         public virtual string GetCustomizedCacheKey(RequestContext request) {
-            string key = null;
-            return key;
+            return null;
         }
     }
 }
